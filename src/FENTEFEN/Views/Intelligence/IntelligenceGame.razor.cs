@@ -72,13 +72,13 @@ public class IntelligenceGame : ComponentBase
         }
         else
         {
-            // Only the first solve of the top level shows the celebration; once TopLevel is
+            // Only the first solve of the top level shows the celebration; once TopLevel + 1 is
             // stored, solving it again just returns to the list.
-            if(IntelligenceManager.GetLevel() == IntelligenceLevels.TopLevel)
+            if(IntelligenceManager.GetLevel() > IntelligenceLevels.TopLevel)
                 RouteLayout.Router.NavigationTo("Intelligence");
             else CelebrationDialog.Dialog.ShowDialog(".div-body");
 
-            IntelligenceManager.SetLevel(IntelligenceLevels.TopLevel);
+            IntelligenceManager.SetLevel(IntelligenceLevels.TopLevel + 1);
         }
     }
 

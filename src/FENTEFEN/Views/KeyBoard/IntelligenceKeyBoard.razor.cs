@@ -1,5 +1,5 @@
 using BrainChallenger.FENTEFEN.Solutions;
-using BrainChallenger.FENTEFEN.Views.Intelligence.IntelligenceGame;
+using static BrainChallenger.FENTEFEN.Views.Intelligence.IntelligenceGame;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
