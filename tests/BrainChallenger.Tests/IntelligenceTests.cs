@@ -87,8 +87,10 @@ public class IntelligenceTests : AppTest
     [Fact]
     public void TopLevelFirstSolveCelebratesThenReturnsToList()
     {
-        IntelligenceManager.SetLevel(10);
-        OpenLevel(10);
+        IntelligenceManager.SetLevel(9);
+        OpenLevel(9);
+        Answer("1", "3");
+        App.WaitForAssertion(() => Assert.Contains("Level : 10", App.Markup));
         Answer("1", "3");
         Assert.Contains("div-dialog", App.Markup);
 
